@@ -42,7 +42,7 @@ namespace BradeVel.Drivers.EPS_RMTE
 			m_TitleTbl[String.Format("[node],{0}","terminator")] = lbTerminator.Text;
 			m_TitleTbl[String.Format("[node],{0}","autologin")] = chAutoLogin.Text;
 			m_TitleTbl[String.Format("[node],{0}","passwordcopy")] = chPasswordCopy.Text;
-			m_TitleTbl[String.Format("[node],{0}","password")] = tLoginPass.Text;
+			m_TitleTbl[String.Format("[node],{0}","password")] = lbLoginPassword.Text;
 		}
 
 		protected override void Dispose( bool disposing )

@@ -45,6 +45,7 @@ namespace BradeVel.Drivers.EPS_RMTE.Tests
 			Assert.Equal("127.0.0.1", m_api["[node],ipaddress"]);
 
 			Assert.Equal("Port No.", m_page.m_TitleTbl["[node],portno"]);
+			Assert.Equal("Login Password", m_page.m_TitleTbl["[node],password"]);
 		}
 
 		[Fact]
