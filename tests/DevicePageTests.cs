@@ -53,7 +53,7 @@ namespace BradeVel.Drivers.EPS_RMTE.Tests
 		[InlineData("guidsystemdevice", "MEMIOWORD5", "MEMIOWORD", "5")]
 		// A bit device in the system group, and an address that names no device, fall back to the
 		// first type.
-		[InlineData("guidsystemdevice", "INBIT12", "MEMIOWORD", "0")]
+		[InlineData("guidsystemdevice", "MEMIOBIT57", "MEMIOWORD", "0")]
 		[InlineData("guibitdevice", "NODEVICE1", "LOGIN", "0")]
 		public void LoadShowsStoredTypeOrFallsBack(string strGroup, string strAddress, string strType, string strShown)
 		{

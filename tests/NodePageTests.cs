@@ -63,7 +63,8 @@ namespace BradeVel.Drivers.EPS_RMTE.Tests
 			m_page.DoDataExchange(false);
 			Assert.Equal("xy", tLoginPass.Text);
 
-			// A length over 16 keeps the text shown before.
+			// A length over 16 shows the text of the last exchange again.
+			tLoginPass.Text = "zz";
 			m_api["[node],PasswordStrLen"] = "17";
 			m_page.DoDataExchange(false);
 			Assert.Equal("xy", tLoginPass.Text);
