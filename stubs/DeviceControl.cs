@@ -31,11 +31,11 @@ namespace BradeVel.BaseClasses.EditDriver
 				Button btn = new Button();
 				btn.Name = "Btn" + astrKeys[i];
 				btn.Text = (i < 16) ? astrKeys[i] : astrTexts[i - 16];
-				btn.SetBounds((i % 6) * 29, 24 + (i / 6) * 24, 28, 22);
+				btn.SetBounds((i % 5) * 35, 24 + (i / 5) * 24, 34, 22);
 				btn.Click += new System.EventHandler(Key_Click);
 				Controls.Add(btn);
-				m_btnSep = btn;
 			}
+			m_btnSep = (Button)ControlGet("BtnSep");
 		}
 
 		public virtual void ControlInitialize(string strGroup, ushort usModel, string strAddress)
