@@ -14,7 +14,6 @@ namespace BradeVel.BaseClasses.EditDriver
 		protected Hashtable m_Tbl;
 		private ComboBox m_cboType = new ComboBox();
 		private TextBox m_edtAddress = new TextBox();
-		private Button m_btnSep;
 
 		public DeviceControl()
 		{
@@ -35,7 +34,6 @@ namespace BradeVel.BaseClasses.EditDriver
 				btn.Click += new System.EventHandler(Key_Click);
 				Controls.Add(btn);
 			}
-			m_btnSep = (Button)ControlGet("BtnSep");
 		}
 
 		public virtual void ControlInitialize(string strGroup, ushort usModel, string strAddress)
@@ -47,7 +45,7 @@ namespace BradeVel.BaseClasses.EditDriver
 		/// </summary>
 		protected void SetSeparator(string strSeparator)
 		{
-			m_btnSep.Text = strSeparator;
+			ControlGet("BtnSep").Text = strSeparator;
 		}
 
 		private void Key_Click(object sender, System.EventArgs e)
