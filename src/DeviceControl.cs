@@ -341,9 +341,9 @@ namespace BradeVel.Drivers.EPS_RMTE
 					// [Device,Address]
 					string strAddress = (string)m_api["dev,address"];
 
-					bool bWordAccess = false;
+					bool bWordAccess = true;
 					if (this.Group == "guibitdevice") {
-						bWordAccess = true;
+						bWordAccess = false;
 					}
 
 					byte[] item = null;

@@ -33,24 +33,19 @@ namespace BradeVel.Interface
 		}
 
 		/// <summary>
-		/// The device name is the longest one that starts the string, the rest is the address. The
-		/// item holds 1 for a bit device, then 0, the code little-endian, then the address.
+		/// The device name is the longest word device (with bWordAccess) or bit device that starts
+		/// the string, the rest is the address. The item holds 1 for a bit device, then 0, the code
+		/// little-endian, then the address.
 		/// </summary>
 		public uint StringToDeviceItem(ushort usModel, string str, out byte[] item, bool bWordAccess)
 		{
 			item = null;
 			string strName = "";
-			byte byBit = 0;
-			for (byte i = 0; i < s_aDevices.Length; i++)
+			byte byBit = (byte)(bWordAccess ? 0 : 1);
+			foreach (string strDevice in s_aDevices[byBit].Keys)
 			{
-				foreach (string strDevice in s_aDevices[i].Keys)
-				{
-					if (strDevice.Length > strName.Length && str.StartsWith(strDevice, StringComparison.Ordinal))
-					{
-						strName = strDevice;
-						byBit = i;
-					}
-				}
+				if (strDevice.Length > strName.Length && str.StartsWith(strDevice, StringComparison.Ordinal))
+					strName = strDevice;
 			}
 			if (strName == "") return 1;
 

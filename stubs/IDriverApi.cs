@@ -10,7 +10,8 @@ namespace BradeVel.Interface
 		string this[string strKey] { get; set; }
 
 		/// <summary>
-		/// Converts a device address such as "INBIT12" to an item; 0 on success.
+		/// Converts a device address such as "INBIT12" to an item, as a word device with
+		/// bWordAccess, else as a bit device; 0 on success.
 		/// </summary>
 		uint StringToDeviceItem(ushort usModel, string str, out byte[] item, bool bWordAccess);
 
