@@ -75,18 +75,13 @@ namespace BradeVel.Drivers.EPS_RMTE
         public override void ControlInitialize(string strGroup, ushort usModel, string strAddress)
         {
 			System.Windows.Forms.ComboBox	cbo		= (System.Windows.Forms.ComboBox) ControlGet("ComboDeviceType");
-			Point cboLoc;
-			Size cboSize, edtSize;
 			strAccessType = strGroup;
 
-			cboSize = new Size(104,20);
-			edtSize = new Size(72,19);
+			cbo.Size = new Size(104,20);
+			EditAddress.Size = new Size(72,19);
 			// The edit box starts at x 104, the same as the combo's width, so it sits just to the
 			// right of the combo.
-			cboLoc = new Point(104,0);
-			cbo.Size = cboSize;
-			EditAddress.Size = edtSize;
-			EditAddress.Location = cboLoc;
+			EditAddress.Location = new Point(104,0);
 
 			// Each combo item has a matching m_Tbl entry keyed by its device code. Keep both in
 			// step, because DoDataExchange maps a code back to a name through m_Tbl. A group not
@@ -335,8 +330,7 @@ namespace BradeVel.Drivers.EPS_RMTE
 				}
 				else {
 					// [Device,Model]
-					object objModel = m_api["dev,model"];
-					ushort model = Convert.ToUInt16(objModel);
+					ushort model = Convert.ToUInt16(m_api["dev,model"]);
 
 					// [Device,Address]
 					string strAddress = (string)m_api["dev,address"];
