@@ -500,7 +500,7 @@ namespace BradeVel.Drivers.EPS_RMTE
 			{
 				// The length is taken before padding; "abc" gives 3, and then 13 spaces bring it
 				// to 16.
-				iLoginPassStrLen=(int)tLoginPass.TextLength;
+				iLoginPassStrLen=tLoginPass.TextLength;
 				for(int iStrLen=iLoginPassStrLen;iStrLen<16;iStrLen++)
 				{
 					tLoginPass.Text+=" ";
